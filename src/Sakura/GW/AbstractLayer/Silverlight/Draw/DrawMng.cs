@@ -599,6 +599,26 @@ namespace Sakura.GW.AbstractLayer.Silverlight.Draw
 						eRet = PointAttribute.FormTypes.Star;
 					}
 					break;
+				case POINTSHAPE.CrossSlant:
+					{
+						eRet = PointAttribute.FormTypes.SlantCross;
+					}
+					break;
+				case POINTSHAPE.Star6:
+					{
+						eRet = PointAttribute.FormTypes.Star6;
+					}
+					break;
+				case POINTSHAPE.Star8:
+					{
+						eRet = PointAttribute.FormTypes.Star8;
+					}
+					break;
+				case POINTSHAPE.Star10:
+					{
+						eRet = PointAttribute.FormTypes.Star10;
+					}
+					break;
 			}
 
 			return eRet;
