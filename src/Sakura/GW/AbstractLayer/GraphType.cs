@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Sakura.GW.AbstractLayer.Graph;
 using Sakura.GW.Lib;
 
 

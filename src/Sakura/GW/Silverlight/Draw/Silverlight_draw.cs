@@ -460,6 +460,128 @@ namespace Sakura.GW.Silverlight.Draw
             return false;
         }
 
+        public List<object> getPageAll(object handleDoc)
+        {
+            if (handleDoc is GWXamlCreater)
+            {
+                GWXamlCreater createrDoc = (handleDoc as GWXamlCreater);
+                return new List<object>(createrDoc.GetDocumentAll());
+            }
+            return null;
+        }
+
+        public object getPage(object handleDoc, string pageName)
+        {
+            if (handleDoc is GWXamlCreater)
+            {
+                GWXamlCreater createrDoc = (handleDoc as GWXamlCreater);
+                return createrDoc.GetDocumentByName(pageName);
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Removes every shape from the page's canvas; the canvas and its size and background
+        /// stay.
+        /// </summary>
+        public bool clearPage(object handlePage)
+        {
+            if (handlePage is GWXamlDoc)
+            {
+                XmlNode canvas = (handlePage as GWXamlDoc).Canvas;
+                if (canvas != null)
+                {
+                    while (canvas.HasChildNodes)
+                    {
+                        canvas.RemoveChild(canvas.FirstChild);
+                    }
+                }
+                return true;
+            }
+            return false;
+        }
+
+        public bool deletePage(object handleDoc, object handlePage)
+        {
+            if ((handleDoc is GWXamlCreater) && (handlePage is GWXamlDoc))
+            {
+                GWXamlCreater createrDoc = (handleDoc as GWXamlCreater);
+                try
+                {
+                    createrDoc.RemoveGWXaml(handlePage as GWXamlDoc);
+                    return true;
+                }
+                catch (Exception)
+                {
+                    return false;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Draws the points in order, each joined to the one before it; one handle per
+        /// attribute. Stops at the first point that fails.
+        /// </summary>
+        public bool drawPointMany(List<DrawAttribute> attrList, LineAttribute lineAttr, out List<object> objHandleList)
+        {
+            objHandleList = new List<object>();
+            if (attrList == null) return false;
+
+            object prevHandle = null;
+            foreach (DrawAttribute attr in attrList)
+            {
+                object objHandle = null;
+                if (!drawPoint(attr, prevHandle, lineAttr, out objHandle))
+                {
+                    return false;
+                }
+                objHandleList.Add(objHandle);
+                prevHandle = objHandle;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Draws a new line for each attribute; one handle per attribute.
+        /// </summary>
+        public bool drawLineMany(List<DrawAttribute> attrList, out List<object> objHandleList)
+        {
+            objHandleList = new List<object>();
+            if (attrList == null) return false;
+
+            foreach (DrawAttribute attr in attrList)
+            {
+                object objHandle = null;
+                if (!drawLine(attr, ref objHandle))
+                {
+                    return false;
+                }
+                objHandleList.Add(objHandle);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Draws a new bar for each attribute; one handle per attribute.
+        /// </summary>
+        public bool drawBarMany(List<DrawAttribute> attrList, out List<object> objHandleList)
+        {
+            objHandleList = new List<object>();
+            if (attrList == null) return false;
+
+            foreach (DrawAttribute attr in attrList)
+            {
+                object objHandle = null;
+                if (!drawBar(attr, ref objHandle))
+                {
+                    return false;
+                }
+                objHandleList.Add(objHandle);
+            }
+            return true;
+        }
+
         #region IDisposable メンバ
         public void Dispose()
         {

@@ -64,6 +64,13 @@ namespace Sakura.GW.Silverlight.XAML
                 return null;
             }
         }
+        /// <summary>
+        /// 登録されているすべてのドキュメント
+        /// </summary>
+        public List<GWXamlDoc> GetDocumentAll()
+        {
+            return new List<GWXamlDoc>(this.GWXamlList.Values);
+        }
         #endregion
         #region publicメソッド
         public void RemoveGWXaml(GWXamlDoc gwdoc)

@@ -241,9 +241,9 @@ namespace Sakura.GW.Silverlight.XAML
             }
             XmlNode baseLine = this.CreateLineShape(lineAttr);
 
-            // The style None still draws the end arrow; only Heads adds the second arrow at the
-            // start of the line.
-            if (ArrowStyle == AxisArrowStyle.None || ArrowStyle == AxisArrowStyle.Heads)
+            // Head and Heads draw the end arrow; only Heads adds the second arrow at the start of
+            // the line.
+            if (ArrowStyle == AxisArrowStyle.Head || ArrowStyle == AxisArrowStyle.Heads)
             {   // arrow
                 List<Lib.Point> PolyPoints = Mathematics.getPolygonPoint(3, Mathematics.Floor(ArrowSize,1), deltaAngle);
                 // A stroke colour of 0 means no stroke is written, and the line colour is used as
@@ -264,7 +264,7 @@ namespace Sakura.GW.Silverlight.XAML
         /// <param name="strAttr"></param>
         /// <param name="Priority"></param>
         /// <returns></returns>
-        public XmlNode CreateLabelShape(Draw.StringAttribute strAttr, int Priority)
+        public XmlNode CreateLabelShape(StringAttribute strAttr, int Priority)
         {
             XmlNode xText = this._xmldoc.CreateElement(STR(XAMLTAG.TextBlock));
 
@@ -281,21 +281,21 @@ namespace Sakura.GW.Silverlight.XAML
             string position;
             switch (strAttr.drawingBase)
             {
-                case Draw.StringAttribute.BasingPoint.UpperCenter:
-                case Draw.StringAttribute.BasingPoint.Center:
-                case Draw.StringAttribute.BasingPoint.LowerCenter:
+                case StringAttribute.BasingPoint.UpperCenter:
+                case StringAttribute.BasingPoint.Center:
+                case StringAttribute.BasingPoint.LowerCenter:
                     position = "Center";
                     break;
 
-                case Draw.StringAttribute.BasingPoint.UpperRight:
-                case Draw.StringAttribute.BasingPoint.MiddleRight:
-                case Draw.StringAttribute.BasingPoint.LowerRight:
+                case StringAttribute.BasingPoint.UpperRight:
+                case StringAttribute.BasingPoint.MiddleRight:
+                case StringAttribute.BasingPoint.LowerRight:
                     position = "Right";
                     break;
 
-                case Draw.StringAttribute.BasingPoint.MiddleLeft:
-                case Draw.StringAttribute.BasingPoint.UpperLeft:
-                case Draw.StringAttribute.BasingPoint.LowerLeft:
+                case StringAttribute.BasingPoint.MiddleLeft:
+                case StringAttribute.BasingPoint.UpperLeft:
+                case StringAttribute.BasingPoint.LowerLeft:
                 default:
                     position = "Left";
                     break;
@@ -320,7 +320,7 @@ namespace Sakura.GW.Silverlight.XAML
             this._xnCanvas.AppendChild(xText);
             return xText;
         }
-        public XmlNode CreateLabelShape(Draw.StringAttribute strAttr)
+        public XmlNode CreateLabelShape(StringAttribute strAttr)
         {
             return CreateLabelShape(strAttr, 0);
         }
