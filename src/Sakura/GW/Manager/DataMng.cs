@@ -110,7 +110,7 @@ namespace Sakura.GW.Manager
                     {
                         if (data.getUsing())
                         {
-                            if (data.getDataType() == DATATYPE.Point)
+                            if (data.getDataType() == DATATYPE.File)
                             {
                                 // The old cache entry is dropped before reloading so loadData can
                                 // append a fresh one without duplicates.
