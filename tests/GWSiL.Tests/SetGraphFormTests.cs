@@ -241,11 +241,15 @@ namespace GWSiL.Tests
                 form.fileTextBox2.Text = DataFile("b.csv", "30,60,90");
                 Assert.True(form.CreateHtml());
             });
+            // data type Y: x is the value's place on the line
             XmlDocument xaml = XamlOf(html);
+            double w = double.Parse(xaml.DocumentElement.GetAttribute("Width"));
             double h = double.Parse(xaml.DocumentElement.GetAttribute("Height"));
-            List<double> heights = xaml.GetElementsByTagName("Rectangle").Cast<XmlElement>()
-                .Select(e => Math.Round(double.Parse(e.GetAttribute("Height")) / h * 100, 3)).ToList();
-            Assert.Equal(new[] { 30.0, 60, 90 }, heights);
+            List<string> bars = xaml.GetElementsByTagName("Rectangle").Cast<XmlElement>().Select(e =>
+                Math.Round((double.Parse(((XmlElement)e.GetElementsByTagName("TranslateTransform")[0]).GetAttribute("X"))
+                    + double.Parse(e.GetAttribute("Width")) / 2) / w * 100, 3) + ","
+                + Math.Round(double.Parse(e.GetAttribute("Height")) / h * 100, 3)).ToList();
+            Assert.Equal(new[] { "1,30", "2,60", "3,90" }, bars);
         }
 
         [Fact]
