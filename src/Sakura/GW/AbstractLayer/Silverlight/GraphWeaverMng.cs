@@ -248,12 +248,7 @@ namespace Sakura.GW.AbstractLayer.Silverlight
                 return;
             }
             DrawMngCommand comm = new DrawMngCommand(drawComm, current.sheet);
-            childMngInfo drawInfo;
-            lock (childMngInfos)
-            {
-                drawInfo = childMngInfos[drawMng.ID];
-            }
-            drawInfo.msgQueue.enqueue(new Message(Message.MessageId.Command, Message.CommandId.Process, ID, drawMng.ID, comm));
+            drawMng.receiveQueue.enqueue(new Message(Message.MessageId.Command, Message.CommandId.Process, ID, drawMng.ID, comm));
         }
 
         /// <summary>
