@@ -65,6 +65,7 @@ namespace GWSiL
                     bTn.BackColor = cDialog.Color;
                     ColorToComboset(bTn, cBox);
                 }
+                cDialog.Dispose();
             }
             else
             {
@@ -88,6 +89,7 @@ namespace GWSiL
                 bTn.BackColor = cDialog.Color;
                 ColorToComboset(bTn, cBox);
             }
+            cDialog.Dispose();
         }
 
         public void ColorToComboset(Button bTn, ComboBox cBox)

@@ -99,9 +99,8 @@ namespace GWSiL
             //データの有無は確認する
             MessClass _MessClass = new MessClass();
             double doubleTest = 0; // ダミー	
-            // At least one data file name must be non-empty; this reads ParaData, not the form, so
-            // names just typed but not yet stored are not seen.
-            if (!dataInputCheck(ParaData))
+            // At least one data file name in the form must be non-empty.
+            if ((_graphForm.fileTextBox.Text + _graphForm.fileTextBox2.Text + _graphForm.fileTextBox3.Text + _graphForm.fileTextBox4.Text + _graphForm.fileTextBox5.Text) == "")
             {
                 _MessClass.ErrorMsgDisp(13);
                 return false;
@@ -439,8 +438,7 @@ namespace GWSiL
                 RGB _rgbFile = new RGB((ColorIndex)(c5));
                 ParaData.DataSet.dataName[i] = "";
                 ParaData.DataSet.barPack[i].style = BarStyle.Normal;
-                // Unlike FormToParaDataSet, barType is used here without the +1 shift.
-                ParaData.DataSet.barPack[i].type = (BarType)(ParaData.barType);
+                ParaData.DataSet.barPack[i].type = (BarType)(ParaData.barType+1);
                 ParaData.DataSet.barPack[i].barColor = _rgbFile;
                 ParaData.DataSet.barPack[i].width = 8;
                 switch(i)                                                                           //lolはPlot形状定義用

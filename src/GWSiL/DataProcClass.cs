@@ -98,11 +98,12 @@ namespace GWSiL
             try
             {
                 XmlSerializer Serializer = new XmlSerializer(typeof(DataClass));
-                // FileMode.Create truncates an existing file; if Serialize throws, the stream is
-                // left open and the file may be cut short.
-                FileStream Stream = new FileStream(_fileName, FileMode.Create);
-                Serializer.Serialize(Stream, ParaData);
-                Stream.Close();
+                // FileMode.Create truncates an existing file; if Serialize throws, the file may be
+                // cut short.
+                using (FileStream Stream = new FileStream(_fileName, FileMode.Create))
+                {
+                    Serializer.Serialize(Stream, ParaData);
+                }
             }
             catch (Exception e)
             {

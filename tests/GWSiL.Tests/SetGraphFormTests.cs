@@ -297,6 +297,20 @@ namespace GWSiL.Tests
         }
 
         [Fact]
+        public void CheckTakesTheFileNamesFromTheForm()
+        {
+            OnForm(form =>
+            {
+                // settings whose names the initial setup cleared: the name stands only in the form
+                DataClass data = new DataClass();
+                new DataFormClass().initialValSet(form, data);
+                form.fileTextBox2.Text = DataFile("b.csv", "1,2\n");
+                Modals(() => Assert.True(new DataFormClass().CheckAndFormToData(form, data)));
+                Assert.Equal(form.fileTextBox2.Text, data.DataSet.dataName[1]);
+            });
+        }
+
+        [Fact]
         public void AxisDialogChecksItsFieldsAndWritesBackOnOK()
         {
             List<string> seen = new List<string>();
