@@ -287,6 +287,23 @@ namespace Sakura.GW.Tests
             DrawAttribute noSize = new DrawAttribute(page);
             noSize.makePointAttr(null, PointAttribute.FormTypes.Circle, Green, Pos(1, 1), null);
             Assert.False(draw.drawPoint(noSize, null, null, out h));
+
+            // An attribute without a bar or an axis part: those draws fail.
+            h = null;
+            Assert.False(draw.drawBar(title, ref h));
+            Assert.False(draw.drawAxis(title, out h));
+        }
+
+        [Fact]
+        public void AxisAtHeightZero_HasItsArrowAtTheCanvasBottom()
+        {
+            LineAttribute axisLine = new LineAttribute(LineAttribute.FormTypes.SolidLine, Red, 2, Pos(10, 0), Pos(180, 0));
+            DrawAttribute axis = new DrawAttribute(page);
+            axis.makeAxisAttr(NoPosLabel("X"), AxisAttribute.AxisType.AxisX, AxisArrowStyle.Head, axisLine);
+            object h;
+            Assert.True(draw.drawAxis(axis, out h));
+            XElement arrow = All(Xaml(), "Polyline").Single();
+            Assert.Equal(new[] { N(182.5), "100" }, new[] { "Canvas.Left", "Canvas.Top" }.Select(n => A(arrow, n)));
         }
 
         [Fact]

@@ -163,6 +163,19 @@ namespace Sakura.GW.Tests
                 Assert.Equal(new[] { "0:0:0=60,120", "0:0:1=60,120", "0:0:3=60,110", "0:0:5=60,100" }, frames);
                 Assert.Equal("0:0:8", (string)anim.Attribute("Duration"));
             }
+            // An interval in hundredths stays exact, row after row.
+            using (GraphWeaver gw = NewGraph(GraphType.LineChart, 1))
+            {
+                SetPoints(gw, 0, ColorIndex.Red);
+                for (int row = 0; row < 3; row++)
+                {
+                    gw.AddRowData(0, Row(1, row, 2, row));
+                }
+                gw.SetAnimationInfo(new GraphWeaver_AnimationSetPack(0.29, false, false, 0, 0, 0));
+                Assert.True(gw.CreateGraph(), gw.LastError.ToString());
+                XElement anim = Root(gw).Descendants(X + "PointAnimationUsingKeyFrames").First();
+                Assert.Equal(new[] { "0:0:0", "0:0:0.29", "0:0:0.58" }, anim.Elements().Select(f => (string)f.Attribute("KeyTime")));
+            }
         }
 
         [Fact]

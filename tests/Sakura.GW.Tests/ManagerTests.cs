@@ -113,6 +113,10 @@ namespace Sakura.GW.Tests
             Assert.Equal(ErrorID.NoError, Command(mng, DataMngCommand.CommID.DisposeData, again));
             Assert.Equal(ErrorID.NoError, Command(mng, DataMngCommand.CommID.GetData, again));
             Assert.Equal(points, again.getPoint());
+
+            // EraseData erases the file.
+            Assert.Equal(ErrorID.NoError, Command(mng, DataMngCommand.CommID.EraseData, again));
+            Assert.False(File.Exists(path));
             Stop(mng, thread);
         }
 

@@ -4,6 +4,7 @@ using System.Threading;
 using System.Xml.Linq;
 using Sakura.GW.AbstractLayer;
 using Sakura.GW.AbstractLayer.Document;
+using Sakura.GW.AbstractLayer.Silverlight;
 using Sakura.GW.AbstractLayer.Silverlight.Draw;
 using Sakura.GW.Lib;
 using Sakura.GW.Lib.Graph;
@@ -225,23 +226,30 @@ namespace Sakura.GW.Tests
         sealed class Drawing : System.IDisposable
         {
             public readonly MsgQueue master = new MsgQueue();
-            public readonly DrawMng mng = new DrawMng(new Silverlight_draw());
+            public readonly DrawMng mng;
             public readonly DocumentList docs = new DocumentList();
             public readonly long doc;
             public readonly SheetInfo sheet;
 
-            public Drawing()
+            public Drawing() : this(new Silverlight_draw()) { }
+
+            public Drawing(ISilverlightDrawAccess draw)
             {
+                mng = new DrawMng(draw);
                 mng.start(new CommonMng("Master", master), null);
                 Assert.True(mng.createDocument(docs, out doc));
                 Assert.True(mng.createPage(docs, doc, "Page"));
                 sheet = docs.GetDocumentInfo(doc).GetPage("Page");
             }
 
+            public void Post(Message.CommandId comm, DrawMngCommand.CommID id)
+            {
+                mng.receiveQueue.enqueue(new Message(Message.MessageId.Command, comm, 7, mng.ID, new DrawMngCommand(id, sheet)));
+            }
+
             public Message Send(DrawMngCommand.CommID id)
             {
-                mng.receiveQueue.enqueue(new Message(Message.MessageId.Command, Message.CommandId.Process, 7, mng.ID,
-                    new DrawMngCommand(id, sheet)));
+                Post(Message.CommandId.Process, id);
                 Message res = master.dequeue(Wait);
                 Assert.NotNull(res);
                 Assert.Equal(Message.CommandId.Process, res.commId);
@@ -322,6 +330,38 @@ namespace Sakura.GW.Tests
                 Assert.Equal("40 40", Frames(x2, "gwPoint_0", "X"));
                 Assert.Equal("72 56", Frames(x2, "gwPoint_0", "Y"));
                 Assert.Equal("64 64", Frames(x2, "gwPoint_1", "Y"));
+            }
+        }
+
+        /// <summary>Holds the draw worker in settingPage until go is set.</summary>
+        sealed class GatedDraw : Silverlight_draw, ISilverlightDrawAccess
+        {
+            public readonly ManualResetEvent entered = new ManualResetEvent(false), go = new ManualResetEvent(false);
+
+            bool ISilverlightDrawAccess.settingPage(object handlePage, double width, double height)
+            {
+                entered.Set();
+                go.WaitOne();
+                return settingPage(handlePage, width, height);
+            }
+        }
+
+        [Fact]
+        public void DrawMng_AbortStopsTheDrawing_AndTheSheetDrawsAgain()
+        {
+            GatedDraw gated = new GatedDraw();
+            using (Drawing drawing = new Drawing(gated))
+            {
+                Data(GraphType.LineChart).CopyTo(drawing.docs.GetDocumentInfo(drawing.doc), drawing.sheet);
+                Assert.Equal(ErrorID.NoError, drawing.sheet.Layout(true));
+                drawing.Post(Message.CommandId.Process, DrawMngCommand.CommID.DrawOut);
+                Assert.True(gated.entered.WaitOne(Wait));
+                drawing.Post(Message.CommandId.Abort, DrawMngCommand.CommID.DrawOut);
+                Message res = drawing.master.dequeue(Wait);
+                Assert.Equal(new object[] { Message.CommandId.Abort, true, ErrorID.ProcAbort }, new object[] { res.commId, res.Result, res.ErrorId });
+
+                gated.go.Set();
+                Assert.Equal(ErrorID.NoError, drawing.Send(DrawMngCommand.CommID.DrawOut).ErrorId);
             }
         }
 

@@ -150,9 +150,10 @@ namespace Sakura.GW
 			}
 			catch( Exception ex )
 			{
-				// The exception is logged and then passed on, so the caller still sees
-				// construction fail.
+				// The exception is logged, the started manager stopped, and the exception passed
+				// on, so the caller still sees construction fail.
 				System.Diagnostics.Trace.WriteLine( ex );
+				Dispose();
 				throw ex;
 			}
 		}

@@ -159,7 +159,8 @@ namespace Sakura.GW.AbstractLayer
                         // Pads dataInfos up to seriesNo inclusive. Example: Count 2 and seriesNo 4
                         // gives 4 - 2 + 1 = 3 adds, so Count becomes 5 and index 4 exists. When
                         // seriesNo < Count the loop is skipped.
-                        for (int i = 0; i < ((seriesNo - info.dataInfos.Count) + 1); i++)
+                        int addCount = (seriesNo - info.dataInfos.Count) + 1;
+                        for (int i = 0; i < addCount; i++)
                         {
                             info.dataInfos.Add(new Sakura.GW.Manager.DataInfo());
                         }

@@ -60,9 +60,9 @@ namespace Sakura.GW.AbstractLayer
             long rate = (long)Math.Pow(10, digit);
             double val = value * rate;
             // Math.Floor goes toward negative infinity, so -1.231 becomes -1.24, not -1.23. Binary
-            // doubles can also land just below a hundredth, so 0.29 * 100 = 28.999... floors to
-            // 0.28.
-            val = Math.Floor(val);//切り捨て
+            // doubles can land just below a hundredth (0.29 * 100 = 28.999...), so the scaled value
+            // is rounded to 6 places first and 0.29 stays 0.29.
+            val = Math.Floor(Math.Round(val, 6));//切り捨て
             val /= rate;
 
 

@@ -426,7 +426,7 @@ namespace Sakura.GW.Manager
         }
 
         /// <summary>
-        /// The file location is read but never passed to the library before Dispose is called.
+        /// The library is given the file location, then Dispose erases that file.
         /// </summary>
         private DataError eraseData(DataInfo data)
         {
@@ -438,6 +438,7 @@ namespace Sakura.GW.Manager
             BaseData access = getDataLib(data.getFileType());
             if (access != null)
             {
+                access.SetLocation(filePath, fileName);
                 if (!access.Dispose())
                 {
                     ret = DataError.DeleteError;

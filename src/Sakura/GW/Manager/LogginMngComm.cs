@@ -54,8 +54,8 @@ namespace Sakura.GW.Manager
         /// <param name="str">追加する文字列</param>
         public void addString(string str)
         {
-            // The last add call decides the command ID, so dump outputs only the queue of the
-            // last-added kind; entries of other kinds stay queued.
+            // Any add call sets a logging command ID; dump then outputs every queue, strings
+            // first, then numbers, then bytes.
             CommandId = CommId.StringLogging;
             StrLog.Enqueue(str);
         }
@@ -97,18 +97,16 @@ namespace Sakura.GW.Manager
                 case CommId.None:
                     break;
                 case CommId.StringLogging:
+                case CommId.NumberLogging:
+                case CommId.BinaryLogging:
                     while (StrLog.Count > 0)
                     {
                         ret += StrLog.Dequeue();
                     }
-                    break;
-                case CommId.NumberLogging:
                     while (DblLog.Count > 0)
                     {
                         ret += DblLog.Dequeue().ToString();
                     }
-                    break;
-                case CommId.BinaryLogging:
                     while (ByteLog.Count > 0)
                     {
                         ret += ByteLog.Dequeue().ToString();

@@ -110,14 +110,27 @@ namespace Sakura.GW.Lib.Data
         }
 
         /// <summary>
-        /// 使用を終える：保持する点列と場所を手放す
+        /// 使用を終える：場所のファイルを削除し、保持する点列と場所を手放す
         /// </summary>
+        /// <returns>ファイルを削除できないときfalse</returns>
         public bool Dispose()
         {
+            bool ret = true;
+            try
+            {
+                if (Exist())
+                {
+                    File.Delete(FullPath);
+                }
+            }
+            catch (Exception)
+            {
+                ret = false;
+            }
             data = null;
             filePath = "";
             fileName = "";
-            return true;
+            return ret;
         }
 
         public abstract DataWrapper Get();

@@ -393,9 +393,7 @@ namespace Sakura.GW.Silverlight.Draw
                 if (slPage != null)
                 {
                     BarAttribute data = attr.getBarAttr();
-                    // getBarAttr is not null-checked here, so a null bar attribute throws outside
-                    // the try.
-                    if (data.Valid())
+                    if (data != null && data.Valid())
                     {
                         try
                         {
@@ -421,9 +419,9 @@ namespace Sakura.GW.Silverlight.Draw
                     }
                 }
             }
-            // Returns true when nothing was drawn, including a null attribute, a non-page handle,
+            // Returns false when nothing was drawn, including a null attribute, a non-page handle,
             // invalid data or a handle of another type.
-            return true;
+            return false;
         }
 
         public bool drawAxis(DrawAttribute attr, out object objHandle)
@@ -433,6 +431,7 @@ namespace Sakura.GW.Silverlight.Draw
             AxisAttribute axisAttr = null;
             if (attr == null) return false;
             axisAttr = attr.getAxisAttr();
+            if (axisAttr == null) return false;
             if (attr.pageHandle is GWXamlDoc)
             {
                 GWXamlDoc slPage = (attr.pageHandle as GWXamlDoc);

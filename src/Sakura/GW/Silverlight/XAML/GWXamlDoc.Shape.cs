@@ -32,7 +32,8 @@ namespace Sakura.GW.Silverlight.XAML
         /// </summary>
         public XmlNode CreatePolygonShape(string Name, List<Lib.Point> Points, long fillColor, long strokeColor, double StrokeThickness, int Priority)
         {
-            return CreatePolygonShape(Name, Points, fillColor, strokeColor, StrokeThickness, Priority, 0, 0);
+            // The canvas's top left corner: its top is the data height reverseYPos(0).
+            return CreatePolygonShape(Name, Points, fillColor, strokeColor, StrokeThickness, Priority, 0, reverseYPos(0));
         }
 
         /// <summary>

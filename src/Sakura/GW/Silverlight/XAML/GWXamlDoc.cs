@@ -352,7 +352,8 @@ namespace Sakura.GW.Silverlight.XAML
                 AppendAttribute(xPolyline, XAMLPROP.Points, FmtPoints(Points));
             }
             // The value 0 is used to mean "not set" for the colours, thickness, priority and
-            // offsets, so a black colour of exactly 0 or a position of exactly 0 is left out.
+            // offsets, so a black colour of exactly 0 or a left of exactly 0 is left out; top is
+            // compared once flipped, so a top at data height 0 is written.
             if (fillColor != 0)
             {
                 AppendAttribute(xPolyline, XAMLPROP.Fill, FmtColor(fillColor));
@@ -373,7 +374,7 @@ namespace Sakura.GW.Silverlight.XAML
             {
                 AppendAttribute(xPolyline, CONATR(XAMLTAG.Canvas, XAMLPROP.Left), left);
             }
-            if (top != 0)
+            if (reverseYPos(top) != 0)
             {
                 // top is flipped against the canvas height, while left is used as given.
                 AppendAttribute(xPolyline, CONATR(XAMLTAG.Canvas, XAMLPROP.Top), reverseYPos(top));

@@ -186,8 +186,9 @@ namespace Sakura.GW.Silverlight.XAML
             long calc = (long)Math.Pow(10d, (double)digit);
             double calcValue = value * calc;
             // Math.Floor rounds towards negative infinity, so negative values move away from zero,
-            // for example -1.234 becomes -1.24.
-            calcValue = Math.Floor(calcValue);
+            // for example -1.234 becomes -1.24. Rounding to 6 places first keeps a value such as
+            // 0.57 * 100 = 56.999... at 57.
+            calcValue = Math.Floor(Math.Round(calcValue, 6));
             calcValue = calcValue / (double)calc;
             return calcValue;
         }

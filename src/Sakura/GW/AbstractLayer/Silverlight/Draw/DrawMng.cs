@@ -160,10 +160,16 @@ namespace Sakura.GW.AbstractLayer.Silverlight.Draw
 					if (sheetInfo != null)
 					{
 						// スレッドに停止命令
-						if (drawThreadDict.ContainsKey(sheetInfo))
+						lock (syncObj)
 						{
-							// 描画スレッドが生きていれば停止
-							drawThreadDict[sheetInfo].Abort();
+							if (drawThreadDict.ContainsKey(sheetInfo))
+							{
+								// 描画スレッドが生きていれば停止
+								drawThreadDict[sheetInfo].Abort();
+								// The aborted worker never reaches drawThreadFinalize, so its
+								// entry is removed here.
+								drawThreadDict.Remove(sheetInfo);
+							}
 						}
 
 						// Silverlight機能の画面更新を再開
@@ -695,6 +701,8 @@ namespace Sakura.GW.AbstractLayer.Silverlight.Draw
 			if (commID == DrawMngCommand.CommID.DrawOut
 				|| commID == DrawMngCommand.CommID.Redraw)
 			{
+				// A page setting or title that fails after the clear is not reported as success.
+				eError = ErrorID.InternalError;
 				// ページを設定
 				if (DrawClass.settingPage(sheetInfo.handlePage,
 					sheetInfo.Width,
