@@ -32,7 +32,7 @@ namespace GWSiL
 
         public System.Drawing.Color RGBtoColor(RGB rgbin)
         {
-            return System.Drawing.Color.FromArgb((int)rgbin.Alpha, (int)rgbin.Red, (int)rgbin.Green, (int)rgbin.Blue);
+            return System.Drawing.Color.FromArgb(rgbin.Alpha, rgbin.Red, rgbin.Green, rgbin.Blue);
         }
         public RGB ColortoRGB(System.Drawing.Color colorin)
         {
@@ -71,8 +71,7 @@ namespace GWSiL
             {
                 // Combo index n is turned into ColorIndex n+1; this relies on the enum being
                 // numbered one above the list order.
-                int s_index_pl1 = cBox.SelectedIndex + 1;
-                bTn.BackColor = RGBtoColor(new RGB((ColorIndex)(s_index_pl1)));
+                bTn.BackColor = RGBtoColor(new RGB((ColorIndex)(cBox.SelectedIndex + 1)));
             }
         }
 
@@ -96,7 +95,7 @@ namespace GWSiL
         {
             int rgbCheck = 0;
             RGB rgbTmp = this.ColortoRGB(bTn.BackColor);
-            foreach (Sakura.GW.AbstractLayer.RGB rgb_it in rgb_arg)
+            foreach (RGB rgb_it in rgb_arg)
             {
                 if (rgbTmp.Red == rgb_it.Red && rgbTmp.Green == rgb_it.Green && rgbTmp.Blue == rgb_it.Blue && rgbTmp.Alpha == rgb_it.Alpha)
                 {

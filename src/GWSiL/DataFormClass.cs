@@ -431,40 +431,41 @@ namespace GWSiL
 
             for (int i = 0; i < ParaData.DataSet.dataName.Length; i++)
             {
-                int c5 = i; int lol = i;            //c5は色番号
-                // Series colours come from ColorIndex i+3 for the first four and 8 for the fifth.
-                c5 = i + 3;
-                if (i == 4) c5 = 8;
-                RGB _rgbFile = new RGB((ColorIndex)(c5));
+                // Series colours come from ColorIndex i+3 (Black to Blue) for the first four and
+                // Brown for the fifth.
+                ColorIndex seriesColor = (ColorIndex)(i + 3);
+                PointStyle pointStyle = (PointStyle)i;
+                if (i == 4) seriesColor = ColorIndex.Brown;
+                RGB _rgbFile = new RGB(seriesColor);
                 ParaData.DataSet.dataName[i] = "";
                 ParaData.DataSet.barPack[i].style = BarStyle.Normal;
                 ParaData.DataSet.barPack[i].type = (BarType)(ParaData.barType+1);
                 ParaData.DataSet.barPack[i].barColor = _rgbFile;
                 ParaData.DataSet.barPack[i].width = 8;
-                switch(i)                                                                           //lolはPlot形状定義用
+                switch(i)
                 {
                 case 0:
-                        lol = 1;
+                        pointStyle = PointStyle.Circle;
                     break;
                 case 1:
-                        lol = 8;
+                        pointStyle = PointStyle.Star;
                     break;
                 case 2:
-                        lol = 9;
+                        pointStyle = PointStyle.Cross;
                     break;
                 case 3:
-                        lol = 2;
+                        pointStyle = PointStyle.Triangle;
                     break;
                 case 4:
-                        lol = 3;
+                        pointStyle = PointStyle.Square;
                     break;
                 }
 
-                ParaData.DataSet.pointPack[i].style = (PointStyle)(lol);
-                ParaData.DataSet.pointPack[i].pointColor = new RGB((ColorIndex)(c5));
+                ParaData.DataSet.pointPack[i].style = pointStyle;
+                ParaData.DataSet.pointPack[i].pointColor = new RGB(seriesColor);
                 ParaData.DataSet.pointPack[i].size = 3;
                 ParaData.DataSet.pointPack[i].bConnect = true;
-                ParaData.DataSet.pointPack[i].lineColor = new RGB((ColorIndex)(c5));
+                ParaData.DataSet.pointPack[i].lineColor = new RGB(seriesColor);
                 ParaData.DataSet.pointPack[i].lineTickness = 0.5;
             }
             ParaDataToFormSet(_graphForm, ParaData);

@@ -89,9 +89,7 @@ namespace GWSiL
         }
         public bool PutDataClass(DataClass ParaData)
         {
-            bool Htest;
-            Htest = PutXMLDataClass(ParaData.selectedFileName, ParaData);
-            return Htest;
+            return PutXMLDataClass(ParaData.selectedFileName, ParaData);
         }
         public bool PutXMLDataClass(string _fileName, DataClass ParaData)
         {
@@ -107,8 +105,7 @@ namespace GWSiL
             }
             catch (Exception e)
             {
-                string mes;
-                mes = "XML Read Error File=" + _fileName + "\nSource:" + e.Source + "\nMessage:" + e.Message + "\nType:" + e.GetType().ToString() + "\nStackTrace:" + e.StackTrace;
+                string mes = "XML Read Error File=" + _fileName + "\nSource:" + e.Source + "\nMessage:" + e.Message + "\nType:" + e.GetType().ToString() + "\nStackTrace:" + e.StackTrace;
                 System.Windows.Forms.MessageBox.Show(mes, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }

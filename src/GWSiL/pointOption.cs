@@ -421,16 +421,16 @@ namespace GWSiL
 
         private void PointOptionOKButton_Click(object sender, EventArgs e)
         {
-            Double obj;
+            Double number;
             // Point size is checked first. If both fields are bad, only message 50 is shown, and
             // the dialog stays open with option_OK still false.
-            if (!Double.TryParse(PointSizeTextBox.Text, out obj))
+            if (!Double.TryParse(PointSizeTextBox.Text, out number))
             {
                 MessCl.ErrorMsgDisp(50);
                 return;
             }
             // The thickness must parse as a number even when the no-line option is selected.
-            if (!Double.TryParse(LineThicknessTextBox.Text, out obj))
+            if (!Double.TryParse(LineThicknessTextBox.Text, out number))
             {
                 MessCl.ErrorMsgDisp(51);
                 return;
