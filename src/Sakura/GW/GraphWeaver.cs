@@ -65,7 +65,7 @@ namespace Sakura.GW
 		public Sakura.GW.Lib.ErrorID LastError { get { return _lastErrorID ; } }
 
 		/// <summary>
-		/// XamlDocument object acquisition. 
+		/// XmlDocument object acquisition. 
 		/// </summary>
 		/// <remarks>
 		/// The XmlDocument object can be obtained.
@@ -380,7 +380,7 @@ namespace Sakura.GW
 		{
 			// Only 1 to 9 series are accepted. Out-of-range values return false and leave the
 			// earlier setting in place.
-			if( (1 > seriesNum) || ( 9 < seriesNum ) ){
+			if( (1 > seriesNum) || ( GraphWeaverData.GraphWeaver_DataSet.SeriesMaxNo < seriesNum ) ){
 				return false;
 			}
 			_gwDataInfo.SetDataSeriesNo(seriesNum);
@@ -497,11 +497,9 @@ namespace Sakura.GW
         /// </remarks>
         public bool CreateGraph()
 		{
-			bool bRet = false ;
 			int i = 0 ;
 			try
 			{
-				bRet = true ;
 				_lastErrorID = ErrorID.NoError ;
 				_drawCounter = 0 ;
 				_DrawCompleteRowCount = 0 ;
@@ -730,8 +728,7 @@ namespace Sakura.GW
 		            Row = new List<Sakura.GW.Lib.Point>();
 		            for (int i = 0; i < points.Count; i++)
 		            {
-		                Sakura.GW.Lib.Point tmpPoint = new Sakura.GW.Lib.Point(points[i]);
-		                Row.Add(tmpPoint);
+		                Row.Add(new Sakura.GW.Lib.Point(points[i]));
 		            }
 				}
 			}
@@ -756,8 +753,7 @@ namespace Sakura.GW
 	        /// <param name="points">List of points of graph coordinates</param>
 	        public void addRow(List<Sakura.GW.Lib.Point> points)
 			{
-		        RowData addRow = new RowData(points);
-		        RowList.Add(addRow);
+		        RowList.Add(new RowData(points));
 			}
 			
 			/// <summary>

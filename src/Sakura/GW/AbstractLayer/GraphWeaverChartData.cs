@@ -163,8 +163,8 @@ namespace Sakura.GW.AbstractLayer
 		/// <summary>
 		/// Bar display type
 		/// (BarStyle.Normal
-		///  BarStyle.Stack
-		///  BarStyle.StackRatio1000)
+		///  BarStyle.Cumulative
+		///  BarStyle.CumulativeRatio)
 		/// </summary>
 		public BarStyle style = BarStyle.Normal ;
 		/// <summary>

@@ -22,7 +22,7 @@ namespace Sakura.GW.AbstractLayer
             /// </summary>
             public string strFileFullPath = "";     // ファイルフルパス
             public string strDocumentName = "";     // ドキュメント名
-            public string templateFilePullPath = "";// テンプレートパス
+            public string templateFileFullPath = "";// テンプレートパス
             /// <summary>
             /// コンストラクタ
             /// </summary>
@@ -174,7 +174,7 @@ namespace Sakura.GW.AbstractLayer
                     }
                     else
                     {
-                        info.dataInfos[seriesNo].setUsing((TargetSeriesNo == seriesNo) ? true : false);
+                        info.dataInfos[seriesNo].setUsing(TargetSeriesNo == seriesNo);
                     }
                     // The path, points and data type are all passed on whatever DataType says.
                     // SheetInfo decides which one to read from DataType.
@@ -918,13 +918,13 @@ namespace Sakura.GW.AbstractLayer
 
                     // The list index becomes the series number, so series i of the sheet is filled
                     // from DataInfos[i].
-                    int loopCount = 0;
+                    int seriesNo = 0;
                     // The series count is set before the per-series copy. Each CopyTo(int,
                     // SheetInfo) still pads dataInfos if it is shorter.
                     info.SetSeriesNo(DataInfos.Count);      // 渡されてきた系列数と一致させる
                     foreach (GraphWeaver_DataSet data in DataInfos)
                     {
-                        data.CopyTo(loopCount++, info);
+                        data.CopyTo(seriesNo++, info);
                     }
                     // Page settings are copied after the series data, and then the draw settings,
                     // which do nothing.
@@ -944,7 +944,7 @@ namespace Sakura.GW.AbstractLayer
         {
             DocuInfo.strDocumentName = documentName;
             DocuInfo.strFileFullPath = fileFullPath;
-            DocuInfo.templateFilePullPath = templateFileFullPath;
+            DocuInfo.templateFileFullPath = templateFileFullPath;
         }
 
         /// <summary>
@@ -966,7 +966,7 @@ namespace Sakura.GW.AbstractLayer
         {
             // Accepts 1 to 9 only. 0, negative numbers and values over 9 return false and change
             // nothing.
-            if (seriesNo < 1 || 9 < seriesNo)
+            if (seriesNo < 1 || GraphWeaver_DataSet.SeriesMaxNo < seriesNo)
             {
                 return false;
             }

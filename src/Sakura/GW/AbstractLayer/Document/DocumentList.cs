@@ -74,7 +74,7 @@ namespace Sakura.GW.AbstractLayer.Document
 			foreach ( KeyValuePair<long, DocumentInfo> pair in docInfos )
 			{
 				if( pair.Value.docName == docName ){
-					return pair.Value as DocumentInfo;
+					return pair.Value;
 				}
 			}
 			return null ;
@@ -112,7 +112,7 @@ namespace Sakura.GW.AbstractLayer.Document
 				// Add uses to reject duplicates.
 				if ( pair.Value.handleDoc == docHandle )
 				{
-					return pair.Value as DocumentInfo;
+					return pair.Value;
 				}
 			}
 			return null ;
@@ -132,7 +132,7 @@ namespace Sakura.GW.AbstractLayer.Document
 				// a null path.
 				if ( pair.Value.fullPath == fullPath )
 				{
-					return pair.Value as DocumentInfo ;
+					return pair.Value ;
 				}
 			}
 			return null ;
@@ -212,10 +212,9 @@ namespace Sakura.GW.AbstractLayer.Document
 		/// <param name="pageName">Name of the page to get</param>
 		/// <returns>Sheet information, or null if not found.</returns>
 		public SheetInfo GetPage( string pageName ){
-			SheetInfo item = sheetInfoList.Find( delegate(SheetInfo info) {
+			return sheetInfoList.Find( delegate(SheetInfo info) {
 				return info.sheetName == pageName ;
 			});
-			return item as SheetInfo ;
 		}
 		
 		/// <summary>
@@ -224,11 +223,10 @@ namespace Sakura.GW.AbstractLayer.Document
 		/// <param name="handlePage">Page handle to get</param>
 		/// <returns>Sheet information, or null if not found.</returns>
 		public SheetInfo GetPage( object handlePage ){
-			SheetInfo item = sheetInfoList.Find( delegate(SheetInfo info) {
+			return sheetInfoList.Find( delegate(SheetInfo info) {
 				// Compares page handles by reference.
 				return info.handlePage == handlePage ;
 			});
-			return item as SheetInfo ;
 		}
 
 		
