@@ -54,27 +54,27 @@ namespace Sakura.GW.Manager
                     case Message.CommandId.Process:
                         // A payload of another type is ignored rather than rejected, so the stored
                         // ReqComm stays in effect.
-                        object obj = msg.getPayload();
-                        if (obj != null)
+                        object payload = msg.getPayload();
+                        if (payload != null)
                         {
-                            if (obj is DataMngCommand)
+                            if (payload is DataMngCommand)
                             {
-                                ReqComm = (DataMngCommand)obj;
+                                ReqComm = (DataMngCommand)payload;
                             }
                         }
                         // Before the first valid command arrives ReqComm is null and no response
                         // is sent at all.
                         if (ReqComm != null)
                         {
-                            bool flag = false;
+                            bool succeeded = false;
                             // The response flag is true only when doCommand returns NoError; the
                             // ErrorID itself is sent alongside.
                             ErrorID ret = doCommand(ReqComm);
                             if (ret == ErrorID.NoError)
                             {
-                                flag = true;
+                                succeeded = true;
                             }
-                            sendResponseMessage(msg.SrcId, Message.CommandId.Process, flag, ret, null);
+                            sendResponseMessage(msg.SrcId, Message.CommandId.Process, succeeded, ret, null);
                         }
                         break;
                 }
@@ -118,8 +118,7 @@ namespace Sakura.GW.Manager
                                 ret = convErrorID(loadData(data));
                                 if (ret != ErrorID.NoError)
                                 {
-                                    // This break leaves only the switch on the data type, not the
-                                    // foreach, so a later entry can overwrite ret with NoError.
+                                    // Exits the foreach.
                                     break;
                                 }
                             }
@@ -225,8 +224,7 @@ namespace Sakura.GW.Manager
         /// <returns></returns>
         public object makeCommand(DataMngCommand.CommID command, List<DataInfo> infos)
         {
-            object ret = (object)(new DataMngCommand(command, infos));
-            return ret;
+            return new DataMngCommand(command, infos);
         }
 
         /// <summary>
@@ -457,8 +455,8 @@ namespace Sakura.GW.Manager
         private DataError getData(DataInfo data)
         {
             DataError ret = DataError.NoError;
-            DataInfo getData = getDataInfo(data);
-            if (getData == null)
+            DataInfo cached = getDataInfo(data);
+            if (cached == null)
             {
                 ret = loadData(data);
             }

@@ -103,12 +103,12 @@ namespace Sakura.GW.Manager
                         LogginMngComm lComm = null;
                         try
                         {
-                            object p = msg.getPayload();
-                            if (p != null)
+                            object payload = msg.getPayload();
+                            if (payload != null)
                             {
                                 // A payload of the wrong type throws here; the catch swallows it
                                 // and lComm stays null.
-                                lComm = (LogginMngComm)p;
+                                lComm = (LogginMngComm)payload;
                             }
                         }
                         catch (Exception)

@@ -355,10 +355,8 @@ namespace Sakura.GW.AbstractLayer.Silverlight.Draw
 				if (docInfo != null)
 				{
 					// ページハンドラを取得
-					object hPage = docInfo.GetPageHandle(pageName);
-					
 					// ページハンドラを返す
-					return hPage;
+					return docInfo.GetPageHandle(pageName);
 				}
 				return null;
 			}
@@ -550,10 +548,10 @@ namespace Sakura.GW.AbstractLayer.Silverlight.Draw
 		}
 
 		/// <summary>
-		/// 描画モジュールの図形の種類を、グラフの図形の種類へ変換する
+		/// グラフの図形の種類を、描画モジュールの図形の種類へ変換する
 		/// </summary>
-		/// <param name="shape">Silverlightの図形の種類</param>
-		/// <returns>グラフの図形の種類</returns>
+		/// <param name="shape">グラフの図形の種類</param>
+		/// <returns>Silverlightの図形の種類</returns>
 		private PointAttribute.FormTypes transFormType(POINTSHAPE shape)
 		{
 			PointAttribute.FormTypes eRet = PointAttribute.FormTypes.None;
@@ -1239,7 +1237,7 @@ namespace Sakura.GW.AbstractLayer.Silverlight.Draw
 				if (vtxItem != null)
 				{
 					// 格納用リスト
-					List<DrawAttribute> poitAttrList = new List<DrawAttribute>();
+					List<DrawAttribute> pointAttrList = new List<DrawAttribute>();
 
 					// 描画後に生成されるハンドラを受け取る
 					List<object> handleList = new List<object>();
@@ -1247,17 +1245,17 @@ namespace Sakura.GW.AbstractLayer.Silverlight.Draw
 					foreach (VertexItem vtx in vtxItem)
 					{
 						// 点属性を生成
-						DrawAttribute poitAttr = new DrawAttribute(sheetInfo.handlePage);
-						StringAttribute poitStr = new StringAttribute();
+						DrawAttribute pointAttr = new DrawAttribute(sheetInfo.handlePage);
+						StringAttribute pointStr = new StringAttribute();
 						// Point labels use a fixed size of 10 and black text. The redraw uses
 						// vtx.TitleColor instead.
-						poitStr.Set(vtx.Title,
+						pointStr.Set(vtx.Title,
 									StringAttribute.BasingPoint.UpperCenter, 
 									null, 
 									10, 
 									new RGB(ColorIndex.Black).ToLong(), 
 									0);
-						poitAttr.makePointAttr(poitStr,
+						pointAttr.makePointAttr(pointStr,
 												transFormType(vtx.Shape),
 												vtx.Color,
 												transDimValue(vtx.Point, sheetInfo.UnitStr),
@@ -1270,7 +1268,7 @@ namespace Sakura.GW.AbstractLayer.Silverlight.Draw
 						{
 							// プロットするアイテムのみ追加
 							// これをしないと、データの数がPointLineに食い違いが発生してしまう。
-							poitAttrList.Add(poitAttr);
+							pointAttrList.Add(pointAttr);
 						}
 					}
 
@@ -1295,7 +1293,7 @@ namespace Sakura.GW.AbstractLayer.Silverlight.Draw
 							}
 
 							// 複数点描画
-							if (!DrawClass.drawPointMany(poitAttrList, lineAttr, out handleList))
+							if (!DrawClass.drawPointMany(pointAttrList, lineAttr, out handleList))
 							{
 								// 描画失敗時
 								return ErrorID.DrawInternalError;
@@ -1308,7 +1306,7 @@ namespace Sakura.GW.AbstractLayer.Silverlight.Draw
 								if (vtx.Valid)
 								{
 									// handleList is indexed only for Valid vertices, matching
-									// poitAttrList, which holds only Valid vertices in the same
+									// pointAttrList, which holds only Valid vertices in the same
 									// order. If drawPointMany returns fewer handles than Valid
 									// vertices, this throws.
 									vtx.Handle = handleList[idx++];
@@ -1524,7 +1522,7 @@ namespace Sakura.GW.AbstractLayer.Silverlight.Draw
 				List<BarItem> barItem = sheetInfo.GetBarList(series);
 
 				// Silverlightはすべて相対的に描画するので、相対描画フラグはここでは関係ない。
-				object hPointInfo = null;
+				object hBar = null;
 
 				// GIバー情報が取得できたかどうかチェック
 				if (barItem != null)
@@ -1552,18 +1550,18 @@ namespace Sakura.GW.AbstractLayer.Silverlight.Draw
 						if (bar.Valid)
 						{
 							// 描画情報情報ハンドルを取得する
-							hPointInfo = bar.Handle;
+							hBar = bar.Handle;
 
 							// プロットするアイテムのみ追加
 							// これをしないと、データの数がGIBarに食い違いが発生してしまう。
-							if (!DrawClass.drawBar(barAttr, ref hPointInfo))
+							if (!DrawClass.drawBar(barAttr, ref hBar))
 							{
 								// システムエラー
 								return ErrorID.DrawInternalError;
 							}
 
 							// 取得したハンドルを更新
-							bar.Handle = hPointInfo;
+							bar.Handle = hBar;
 						}
 					}
 				}
