@@ -6,10 +6,10 @@ namespace Sakura.GW.Lib.Data {
     /// </summary>
     public interface IDataAccess {
         ///<summary>ローカルファイルパスをセットする関数（既存データ編集用の関数に使う拡張メソッド） </summary>
-        ///<param name="fileName">ファイル名</param>
         ///<param name="filePath">パス名</param>
+        ///<param name="fileName">ファイル名</param>
         ///<returns>ファイルの存在の有無、存在する場合はtrue、それ以外はfalse</returns>
-        bool SetLocation(string fileName, string filePath);
+        bool SetLocation(string filePath, string fileName);
 
         ///<summary>URIをセットする関数（既存データ編集用の関数に使う拡張メソッド）</summary>
         ///<param name="URI">ドキュメントを特定するためのURI</param>

@@ -125,7 +125,7 @@ namespace Sakura.GW.Silverlight.Draw
         public bool drawTitle(DrawAttribute attr, out object objHandle)
         {
             GWXamlDoc slPage = null;
-            objHandle = default(Object);
+            objHandle = null;
 
             if (attr != null && (attr.pageHandle is GWXamlDoc))
             {
@@ -138,7 +138,7 @@ namespace Sakura.GW.Silverlight.Draw
                         try
                         {
                             XmlNode label = slPage.CreateLabelShape(data, 1);
-                            objHandle = (Object)label;
+                            objHandle = label;
                             return true;
                         }
                         catch (Exception)
@@ -160,7 +160,7 @@ namespace Sakura.GW.Silverlight.Draw
         public bool drawText(DrawAttribute attr, out object objHandle)
         {
             GWXamlDoc slPage = null;
-            objHandle = default(Object);
+            objHandle = null;
 
             if (attr != null && (attr.pageHandle is GWXamlDoc))
             {
@@ -173,7 +173,7 @@ namespace Sakura.GW.Silverlight.Draw
                         try
                         {
                             XmlNode label = slPage.CreateLabelShape(data);
-                            objHandle = (Object)label;
+                            objHandle = label;
                             return true;
                         }
                         catch (Exception)
@@ -327,7 +327,7 @@ namespace Sakura.GW.Silverlight.Draw
                                 // The result of drawing the label is ignored, so a failed label
                                 // does not fail the line.
                                 drawText(attr, out objTextHandle);
-                                objHandle = (Object)lineShape;
+                                objHandle = lineShape;
                                 return true;
                             }
                         }
@@ -338,7 +338,7 @@ namespace Sakura.GW.Silverlight.Draw
                 }
             }
             // On failure the ref handle is cleared, so a caller's existing shape handle is lost.
-            objHandle = default(Object);
+            objHandle = null;
             return false;
         }
 
@@ -370,7 +370,7 @@ namespace Sakura.GW.Silverlight.Draw
                             if (lineShape != null)
                             {
                                 drawText(attr, out objTextHandle);
-                                objHandle = (Object)lineShape;
+                                objHandle = lineShape;
                                 return true;
                             }
                         }
@@ -380,7 +380,7 @@ namespace Sakura.GW.Silverlight.Draw
                     }
                 }
             }
-            objHandle = default(Object);
+            objHandle = null;
             return false;
         }
 
@@ -427,19 +427,12 @@ namespace Sakura.GW.Silverlight.Draw
         public bool drawAxis(DrawAttribute attr, out object objHandle)
         {
             objHandle = null;
-            object objTextHandle;
+            object axisLineHandle;
             AxisAttribute axisAttr = null;
             if (attr == null) return false;
             axisAttr = attr.getAxisAttr();
             if (axisAttr == null) return false;
-            if (attr.pageHandle is GWXamlDoc)
-            {
-                GWXamlDoc slPage = (attr.pageHandle as GWXamlDoc);
-            }
-            else
-            {
-                return false;
-            }
+            if (!(attr.pageHandle is GWXamlDoc)) return false;
             // The axis is drawn through a fresh attribute carrying only the line settings and the
             // caller's string attribute on the same page.
             DrawAttribute axisDrawAttr = new DrawAttribute(attr.pageHandle);
@@ -450,10 +443,10 @@ namespace Sakura.GW.Silverlight.Draw
                                             axisAttr.LineAttr.EndPosition);
             // Must be null so drawAxisArrowLine creates a new arrow shape rather than reusing a
             // handle.
-            objTextHandle = null;
-            if (drawAxisArrowLine(axisDrawAttr, axisAttr.ArrowStyle, ref objTextHandle))
+            axisLineHandle = null;
+            if (drawAxisArrowLine(axisDrawAttr, axisAttr.ArrowStyle, ref axisLineHandle))
             {
-                objHandle = objTextHandle;
+                objHandle = axisLineHandle;
                 return true;
             }
             return false;
@@ -587,7 +580,7 @@ namespace Sakura.GW.Silverlight.Draw
         }
         #endregion
 
-        #region ISilverlightManager メンバ
+        #region ISilverlightDrawAccess メンバ
         /// <summary>
         /// The screen-updating flag is read and written under this lock.
         /// </summary>
@@ -605,7 +598,7 @@ namespace Sakura.GW.Silverlight.Draw
             lock (syncLock)
             {
                 // Only the value 1 turns updating on; any other value turns it off.
-                bScreenUpdating = ((bUpdate == 1 ? 1 : 0) != 0);
+                bScreenUpdating = bUpdate == 1;
             }
         }
         #endregion

@@ -32,8 +32,8 @@ namespace Sakura.GW.Silverlight.XAML
         private KeyFrameType _KeyFrameType;
         private InterpolationType _InterpolationType;
 
-        public BarGraphNode(GWXamlDoc xamlcreater, string GraphID)
-            : base(xamlcreater, GraphID)
+        public BarGraphNode(GWXamlDoc xamlDoc, string GraphID)
+            : base(xamlDoc, GraphID)
         {
             _KeyFrameType = KeyFrameType.Double;
 
@@ -65,9 +65,9 @@ namespace Sakura.GW.Silverlight.XAML
             _Xaml.AppendXAMLURIAttribute(xnRect, XAMLPROP.Name, _GraphID);
             _Xaml.AppendAttribute(xnRect, XAMLPROP.Fill, _Xaml.FmtColor(barAttr.Color));
 
-            _Xaml.AppendAttribute(xnRect, _Xaml.CONATR<XAMLTAG, XAMLPROP>(XAMLTAG.Canvas, XAMLPROP.ZIndex), -10);
+            _Xaml.AppendAttribute(xnRect, _Xaml.CONATR<XAMLTAG, XAMLPROP>(XAMLTAG.Canvas, XAMLPROP.ZIndex), GRAPHITEM_PRIORITY);
 
-            XmlNode xn = _Xaml.addRenderTransform(xnRect);
+            XmlNode xnRenderTransform = _Xaml.addRenderTransform(xnRect);
 
             // The rectangle is drawn from an edge with a non-negative length, so a bar below the
             // axis still gets a positive Height or Width.
@@ -81,7 +81,7 @@ namespace Sakura.GW.Silverlight.XAML
 
                 // A vertical bar is placed with its X at EndPosition.X and its top edge at the
                 // flipped larger Y.
-                _Xaml.addTranslateTransform(xn, barAttr.EndPosition.X, _barPosition, translateName);
+                _Xaml.addTranslateTransform(xnRenderTransform, barAttr.EndPosition.X, _barPosition, translateName);
                 
                 _barPosProperty = XAMLPROP.Y;
                 _barLongProperty = XAMLPROP.Height;
@@ -94,7 +94,7 @@ namespace Sakura.GW.Silverlight.XAML
 
                 // The top of a horizontal bar is placed Width above the flipped Y, so the bar
                 // extends upward from EndPosition.Y.
-                _Xaml.addTranslateTransform(xn, _barPosition, (_Xaml.reverseYPos(barAttr.EndPosition.Y) - barAttr.Width), translateName);
+                _Xaml.addTranslateTransform(xnRenderTransform, _barPosition, (_Xaml.reverseYPos(barAttr.EndPosition.Y) - barAttr.Width), translateName);
 
                 _barPosProperty = XAMLPROP.X;
                 _barLongProperty = XAMLPROP.Width;
@@ -104,11 +104,11 @@ namespace Sakura.GW.Silverlight.XAML
             if (_Xaml.AnimeInterval != 0 && _Xaml.AnimeDataCount != 0)
             {
                 // アニメーションをセットアップ
-                XmlNode kfs = null;
-                _Xaml.addLoadedTriggers(xnRect, out kfs);
-                _xnKeyFramesByBarPos = _Xaml.addAnimationFrameNode(kfs, _KeyFrameType, _InterpolationType,
+                XmlNode xnStoryboard = null;
+                _Xaml.addLoadedTriggers(xnRect, out xnStoryboard);
+                _xnKeyFramesByBarPos = _Xaml.addAnimationFrameNode(xnStoryboard, _KeyFrameType, _InterpolationType,
                     translateName, _Xaml.STR<XAMLPROP>(_barPosProperty), _barPosition, _Xaml.AnimeLoop);
-                _xnKeyFramesByBarLong = _Xaml.addAnimationFrameNode(kfs, _KeyFrameType, _InterpolationType,
+                _xnKeyFramesByBarLong = _Xaml.addAnimationFrameNode(xnStoryboard, _KeyFrameType, _InterpolationType,
                     _GraphID, _Xaml.STR<XAMLPROP>(_barLongProperty), _barLong, _Xaml.AnimeLoop);
 
                 // A positive begin time holds the initial bar before the first move.

@@ -77,7 +77,7 @@ namespace Sakura.GW.Silverlight.XAML
         {
             try
             {
-                if (gwdoc == null || gwdoc == null) { throw new Exception("パラメータが無効です。"); }
+                if (gwdoc == null) { throw new Exception("パラメータが無効です。"); }
                 string docName = GetNameByDocument(gwdoc);
                 // Only documents created through this registry can be removed; any other document
                 // raises an exception here.

@@ -115,14 +115,14 @@ namespace Sakura.GW.Silverlight.XAML
             XmlDeclaration xdec = _xmldoc.CreateXmlDeclaration("1.0", "UTF-8", null);
             _xmldoc.AppendChild(xdec);
             XmlNode RootNode = _xmldoc.CreateElement(ElementName);
-           XmlAttribute attr1 = _xmldoc.CreateAttribute(ATTR_XMLNS_ID);
-            attr1.Value = URI_XAML_APP;
-            RootNode.Attributes.Append(attr1);
+           XmlAttribute xmlnsAttr = _xmldoc.CreateAttribute(ATTR_XMLNS_ID);
+            xmlnsAttr.Value = URI_XAML_APP;
+            RootNode.Attributes.Append(xmlnsAttr);
             // The x prefix has to be declared in the xmlns namespace URI, or XmlDocument will not
             // emit it as a namespace declaration.
-            XmlAttribute attr2 = _xmldoc.CreateAttribute(ATTR_XMLNS_ID, ATTR_XAML_ID, URI_XMLNS);
-            attr2.Value = URI_XAML;
-            RootNode.Attributes.Append(attr2);
+            XmlAttribute xmlnsXAttr = _xmldoc.CreateAttribute(ATTR_XMLNS_ID, ATTR_XAML_ID, URI_XMLNS);
+            xmlnsXAttr.Value = URI_XAML;
+            RootNode.Attributes.Append(xmlnsXAttr);
             _xmldoc.AppendChild(RootNode);
             return RootNode;
         }
@@ -133,20 +133,20 @@ namespace Sakura.GW.Silverlight.XAML
             // is returned. After CreateRootNode has run, that stored canvas may still be null.
             if (_xmldoc.HasChildNodes == true) { return this._xnCanvas; }
             this._xnCanvas = _xmldoc.CreateElement(STR(XAMLTAG.Canvas));
-            XmlAttribute attr1 = _xmldoc.CreateAttribute(ATTR_XMLNS_ID);
-            attr1.Value = URI_XAML_APP;
-            this._xnCanvas.Attributes.Append(attr1);
-            XmlAttribute attr2 = _xmldoc.CreateAttribute(ATTR_XMLNS_ID, ATTR_XAML_ID, URI_XMLNS);
-            attr2.Value = URI_XAML;
-            this._xnCanvas.Attributes.Append(attr2);
-            XmlAttribute attr3 = _xmldoc.CreateAttribute(XAMLPROP.Width.ToString());
+            XmlAttribute xmlnsAttr = _xmldoc.CreateAttribute(ATTR_XMLNS_ID);
+            xmlnsAttr.Value = URI_XAML_APP;
+            this._xnCanvas.Attributes.Append(xmlnsAttr);
+            XmlAttribute xmlnsXAttr = _xmldoc.CreateAttribute(ATTR_XMLNS_ID, ATTR_XAML_ID, URI_XMLNS);
+            xmlnsXAttr.Value = URI_XAML;
+            this._xnCanvas.Attributes.Append(xmlnsXAttr);
+            XmlAttribute widthAttr = _xmldoc.CreateAttribute(XAMLPROP.Width.ToString());
             // The number is written with the current culture, so the separator may be a comma on
             // some locales.
-            attr3.Value = width.ToString();
-            this._xnCanvas.Attributes.Append(attr3);
-            XmlAttribute attr4 = _xmldoc.CreateAttribute(XAMLPROP.Height.ToString());
-            attr4.Value = height.ToString();
-            this._xnCanvas.Attributes.Append(attr4);
+            widthAttr.Value = width.ToString();
+            this._xnCanvas.Attributes.Append(widthAttr);
+            XmlAttribute heightAttr = _xmldoc.CreateAttribute(XAMLPROP.Height.ToString());
+            heightAttr.Value = height.ToString();
+            this._xnCanvas.Attributes.Append(heightAttr);
             // The canvas is appended as a top-level element, so it becomes the document root. Its
             // size is kept because reverseYPos depends on it.
             this._xmldoc.AppendChild(_xnCanvas);
@@ -392,7 +392,7 @@ namespace Sakura.GW.Silverlight.XAML
             // attribute that has no value.
             if (Name != string.Empty)
             {
-                attr = this._xmldoc.CreateAttribute("x", STR(XAMLPROP.Name), URI_XAML);
+                attr = this._xmldoc.CreateAttribute(ATTR_XAML_ID, STR(XAMLPROP.Name), URI_XAML);
                 attr.Value = Name;
                 baseRect.Attributes.Append(attr);
             }
@@ -604,11 +604,9 @@ namespace Sakura.GW.Silverlight.XAML
 
         public string calcDurationTime()
         {
-            double duration = 0;
-                // Example: begin 1, ten rows, interval 0.5, wait 0.5 and close 2 give 1 + 10 * 1.0
-                // + 2 = 13 seconds.
-                duration = this._animeBeginTime + ((double)_animeDataCount * (_animeInterval + _animeIntervalWait)) + this._animeCloseTime;
-            return FmtTime(duration);
+            // Example: begin 1, ten rows, interval 0.5, wait 0.5 and close 2 give 1 + 10 * 1.0
+            // + 2 = 13 seconds.
+            return FmtTime(this._animeBeginTime + ((double)_animeDataCount * (_animeInterval + _animeIntervalWait)) + this._animeCloseTime);
         }
         #endregion
         #region util
@@ -623,9 +621,9 @@ namespace Sakura.GW.Silverlight.XAML
             // mirrored against the canvas height.
             return this._canvasHeight - originalY;
         }
-        public string CONATR<T1, T2>(T1 xamlobj1, T2 xamlobj2)
+        public string CONATR<T1, T2>(T1 owner, T2 member)
         {
-            return xamlobj1.ToString() + "." + xamlobj2.ToString();
+            return owner.ToString() + "." + member.ToString();
         }
         public string XAMLNS<T>(T xamlobj) { return ATTR_XAML_ID + ":" + xamlobj.ToString(); }
         public string STR<T>(T xamlobj) { return xamlobj.ToString(); }
@@ -660,9 +658,9 @@ namespace Sakura.GW.Silverlight.XAML
             return hour.ToString() + ":" + min.ToString() + ":" + sec.ToString();
         }
 
-        public string FmtPoint<T1, T2>(T1 obj1, T2 obj2)
+        public string FmtPoint<T1, T2>(T1 x, T2 y)
         {
-            return obj1.ToString() + "," + obj2.ToString();
+            return x.ToString() + "," + y.ToString();
         }
 
         #endregion

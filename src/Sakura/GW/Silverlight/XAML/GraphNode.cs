@@ -42,13 +42,13 @@ namespace Sakura.GW.Silverlight.XAML
         public abstract XmlNode setNextData(AttributeBase Attr);
         #endregion
         #region コンストラクタ
-        public GraphNode(GWXamlDoc xamlcreater, string GraphID)
+        public GraphNode(GWXamlDoc xamlDoc, string GraphID)
         {
-            if(xamlcreater ==null || xamlcreater == null)
+            if(xamlDoc == null)
             {
                 throw new Exception("XAMLCreaterForGWインスタンスが存在しません。");
             }
-            _Xaml = xamlcreater;
+            _Xaml = xamlDoc;
             _GraphID = GraphID;
         }
         #endregion
@@ -58,8 +58,7 @@ namespace Sakura.GW.Silverlight.XAML
         /// </summary>
         protected string AccumulateKeyTime(double sec)
         {
-            double ACCT = _AccumulationKeyTime + sec;
-            _AccumulationKeyTime = Mathematics.Floor(ACCT,2);
+            _AccumulationKeyTime = Mathematics.Floor(_AccumulationKeyTime + sec, 2);
             return _Xaml.FmtTime(_AccumulationKeyTime);
         }
     }

@@ -27,7 +27,7 @@ namespace Sakura.GW.Silverlight.XAML
                 List<Lib.Point> pglist = new List<Lib.Point>();
                 // The corners are spread evenly around the circle, for example 3 corners give 120
                 // degrees between them and 4 give 90.
-                double delta = 360.0 / (double)corner;           // 多角度の差分
+                double delta = 360.0 / corner;                   // 多角度の差分
                 double rad = delta * Math.PI / 180.0;           // 角差分の半径表現
                 // The rotation is given in degrees and is turned into radians here, then
                 // subtracted from every corner angle so the whole shape turns together.
@@ -38,7 +38,7 @@ namespace Sakura.GW.Silverlight.XAML
                     // At no = 0 with no rotation the angle is 0, so sin gives y = 0 and cos gives
                     // x = -r. The first corner therefore sits on the axis that is passed second to
                     // Lib.Point.
-                    double angle = ((double)no * rad) - adjDelta;
+                    double angle = (no * rad) - adjDelta;
                     double y = Mathematics.Floor(Math.Sin(angle) * r * -1, 2);
                     double x = Mathematics.Floor(Math.Cos(angle) * r * -1, 2);
                     // The Lib.Point is built as (y, x), the reverse of the usual order, so the
@@ -69,7 +69,7 @@ namespace Sakura.GW.Silverlight.XAML
                 double margin = (r * starMargin) / 100;
                 // Inner and outer vertices alternate, so the circle is split into corner * 2
                 // steps, for example 5 points give 36 degrees per step.
-                double delta = 360.0 / (double)(corner * 2);    // 星になのでそれぞれの角度を２倍にした数値の差分
+                double delta = 360.0 / (corner * 2);            // 星になのでそれぞれの角度を２倍にした数値の差分
                 double rad = delta * Math.PI / 180.0;           // 角差分の半径表現
                 // first y = - r
                 for (int no = 0; no < (corner * 2); no++)
@@ -85,7 +85,7 @@ namespace Sakura.GW.Silverlight.XAML
                     {
                         len = r;
                     }
-                    double angle = ((double)no * rad);
+                    double angle = (no * rad);
                     double y = Mathematics.Floor(Math.Sin(angle) * len * -1, 2);
                     // Unlike in getPolygonPoint, only the sine term is negated here, so the star
                     // comes out with a different orientation.
@@ -183,13 +183,13 @@ namespace Sakura.GW.Silverlight.XAML
         public static double Floor(double value, int digit)
         {
             // digit sets the scale, for example 2 gives 100.
-            long calc = (long)Math.Pow(10d, (double)digit);
+            long calc = (long)Math.Pow(10d, digit);
             double calcValue = value * calc;
             // Math.Floor rounds towards negative infinity, so negative values move away from zero,
             // for example -1.234 becomes -1.24. Rounding to 6 places first keeps a value such as
             // 0.57 * 100 = 56.999... at 57.
             calcValue = Math.Floor(Math.Round(calcValue, 6));
-            calcValue = calcValue / (double)calc;
+            calcValue = calcValue / calc;
             return calcValue;
         }
     }

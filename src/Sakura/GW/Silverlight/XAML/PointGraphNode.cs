@@ -79,8 +79,8 @@ namespace Sakura.GW.Silverlight.XAML
         /// setConnectLineAttribute before createGraph, because the connect line is decided only
         /// there.
         /// </summary>
-        public PointGraphNode(GWXamlDoc xamlcreater, string GraphID)
-            : base(xamlcreater, GraphID)
+        public PointGraphNode(GWXamlDoc xamlDoc, string GraphID)
+            : base(xamlDoc, GraphID)
         {
             _KeyFrameTypeForPoint = KeyFrameType.Point;
             _KeyFrameTypeForConnectLine = KeyFrameType.Point;
@@ -123,14 +123,14 @@ namespace Sakura.GW.Silverlight.XAML
 
                 if (_Xaml.AnimeInterval != 0 && _Xaml.AnimeDataCount != 0)
                 {
-                    XmlNode xn = null;
-                    _Xaml.addLoadedTriggers(xnPath, out xn);
+                    XmlNode xnStoryboard = null;
+                    _Xaml.addLoadedTriggers(xnPath, out xnStoryboard);
 
                     // 線の始点アニメーション用のKeyFrames
-                    _xnKeyFramesLineStart = _Xaml.addAnimationFrameNode(xn, _KeyFrameTypeForConnectLine, _InterpolationType, LineName,
+                    _xnKeyFramesLineStart = _Xaml.addAnimationFrameNode(xnStoryboard, _KeyFrameTypeForConnectLine, _InterpolationType, LineName,
                         _Xaml.STR<XAMLPROP>(XAMLPROP.StartPoint), getPrevCenter(), _Xaml.AnimeLoop);
                     // 線の終点アニメーション用のKeyFrames
-                    _xnKeyFramesLineEnd = _Xaml.addAnimationFrameNode(xn, _KeyFrameTypeForConnectLine, _InterpolationType, LineName,
+                    _xnKeyFramesLineEnd = _Xaml.addAnimationFrameNode(xnStoryboard, _KeyFrameTypeForConnectLine, _InterpolationType, LineName,
                         _Xaml.STR<XAMLPROP>(XAMLPROP.EndPoint), getCenter(), _Xaml.AnimeLoop);
 
                     // _AccumulationKeyTime is non-zero here when the marker's begin time has
@@ -254,7 +254,7 @@ namespace Sakura.GW.Silverlight.XAML
         /// <param name="prevPoint"></param>
         public void setPrevPoint(PointGraphNode prevPoint)
         {
-            if (prevPoint == null || prevPoint == null)
+            if (prevPoint == null)
                 throw new Exception("オブジェクトタイプがPointGraphNodeではありません。");
 
             _prevPointGraphNode = prevPoint;
@@ -317,7 +317,7 @@ namespace Sakura.GW.Silverlight.XAML
             XmlNode xnPathPoint = _Xaml.XmlDocument.CreateElement(_Xaml.STR<XAMLTAG>(XAMLTAG.Path));
             _Xaml.AppendAttribute(xnPathPoint, XAMLPROP.Fill, _Xaml.FmtColor(pointAttr.Color));
             _Xaml.AppendAttribute<XAMLPROP, double>(xnPathPoint, XAMLPROP.StrokeThickness, 1.0);
-            _Xaml.AppendAttribute(xnPathPoint, _Xaml.CONATR<XAMLTAG, XAMLPROP>(XAMLTAG.Canvas, XAMLPROP.ZIndex), -10);
+            _Xaml.AppendAttribute(xnPathPoint, _Xaml.CONATR<XAMLTAG, XAMLPROP>(XAMLTAG.Canvas, XAMLPROP.ZIndex), GRAPHITEM_PRIORITY);
 
             XmlNode xnData = _Xaml.XmlDocument.CreateElement(_Xaml.CONATR<XAMLTAG, XAMLTAG>(XAMLTAG.Path, XAMLTAG.Data));
             xnPathPoint.AppendChild(xnData);
@@ -336,9 +336,9 @@ namespace Sakura.GW.Silverlight.XAML
                 // This resets the keyframe type to Point in case it was left as Double.
                 _KeyFrameTypeForPoint = KeyFrameType.Point;
 
-                XmlNode xn = null;
-                _Xaml.addLoadedTriggers(xnPathPoint, out xn);
-                _xnKeyFramesPointCenter = _Xaml.addAnimationFrameNode(xn, _KeyFrameTypeForPoint, _InterpolationType, _GraphID,
+                XmlNode xnStoryboard = null;
+                _Xaml.addLoadedTriggers(xnPathPoint, out xnStoryboard);
+                _xnKeyFramesPointCenter = _Xaml.addAnimationFrameNode(xnStoryboard, _KeyFrameTypeForPoint, _InterpolationType, _GraphID,
                      _Xaml.STR<XAMLPROP>(XAMLPROP.Center), getCenter(), _Xaml.AnimeLoop);
                 // A positive begin time adds a hold frame at the start value, so the marker waits
                 // that long before the first move.
@@ -363,7 +363,7 @@ namespace Sakura.GW.Silverlight.XAML
             int polygonNum = 0;
             double startAngle = 0;
             XmlNode xnPolygon = null;
-            List<Point> PathUpSquare = null;
+            List<Point> outlinePoints = null;
             string time = string.Empty;
 
             switch (pointAttr.FormType)
@@ -423,20 +423,20 @@ namespace Sakura.GW.Silverlight.XAML
                 pointAttr.FormType == PointAttribute.FormTypes.Star6 ||
                 pointAttr.FormType == PointAttribute.FormTypes.Star8 ||
                 pointAttr.FormType == PointAttribute.FormTypes.Star10)
-                PathUpSquare = Mathematics.getStarPoint(polygonNum, pointAttr.Size.Value / 2 );
+                outlinePoints = Mathematics.getStarPoint(polygonNum, pointAttr.Size.Value / 2 );
             else if (pointAttr.FormType == PointAttribute.FormTypes.Cross)
-                PathUpSquare = Mathematics.getCrossPoint(pointAttr.Size.Value / 2, 8, false);
+                outlinePoints = Mathematics.getCrossPoint(pointAttr.Size.Value / 2, 8, false);
             else if (pointAttr.FormType == PointAttribute.FormTypes.SlantCross)
-                PathUpSquare = Mathematics.getCrossPoint(pointAttr.Size.Value / 2, 8, true);
+                outlinePoints = Mathematics.getCrossPoint(pointAttr.Size.Value / 2, 8, true);
             else
-                PathUpSquare = Mathematics.getPolygonPoint(polygonNum, pointAttr.Size.Value / 2, startAngle);
+                outlinePoints = Mathematics.getPolygonPoint(polygonNum, pointAttr.Size.Value / 2, startAngle);
 
             // The polygon is filled with the point color and has a ZIndex of -10, the same as the
             // circle.
-            xnPolygon = _Xaml.CreatePolygonShape(null, PathUpSquare, pointAttr.Color, 0, 1, -10);
+            xnPolygon = _Xaml.CreatePolygonShape(null, outlinePoints, pointAttr.Color, 0, 1, GRAPHITEM_PRIORITY);
 
-            XmlNode mrt = _Xaml.addRenderTransform(xnPolygon);
-            _Xaml.addTranslateTransform(mrt, _Center.x, _Center.y, _GraphID);
+            XmlNode xnRenderTransform = _Xaml.addRenderTransform(xnPolygon);
+            _Xaml.addTranslateTransform(xnRenderTransform, _Center.x, _Center.y, _GraphID);
 
             if (_Xaml.AnimeInterval != 0 && _Xaml.AnimeDataCount != 0)
             {
@@ -460,11 +460,11 @@ namespace Sakura.GW.Silverlight.XAML
         /// </summary>
         private void addXandYKeyFrames(XmlNode xnPoint, string TargetName, KeyFramesXY keyframesXY, string beginKeyTime)
         {
-            XmlNode kfs = null;
-            _Xaml.addLoadedTriggers(xnPoint, out kfs);
-            keyframesXY.X = _Xaml.addAnimationFrameNode(kfs, _KeyFrameTypeForPoint, _InterpolationType, TargetName,
+            XmlNode xnStoryboard = null;
+            _Xaml.addLoadedTriggers(xnPoint, out xnStoryboard);
+            keyframesXY.X = _Xaml.addAnimationFrameNode(xnStoryboard, _KeyFrameTypeForPoint, _InterpolationType, TargetName,
                 _Xaml.STR<XAMLPROP>(XAMLPROP.X), _Center.x, _Xaml.AnimeLoop);
-            keyframesXY.Y = _Xaml.addAnimationFrameNode(kfs, _KeyFrameTypeForPoint, _InterpolationType, TargetName,
+            keyframesXY.Y = _Xaml.addAnimationFrameNode(xnStoryboard, _KeyFrameTypeForPoint, _InterpolationType, TargetName,
                 _Xaml.STR<XAMLPROP>(XAMLPROP.Y), _Center.y, _Xaml.AnimeLoop);
             if (beginKeyTime != null && beginKeyTime != string.Empty)
             {
@@ -480,7 +480,7 @@ namespace Sakura.GW.Silverlight.XAML
         {
             XmlNode xnPolygonV = null;
             XmlNode xnPolygonH = null;
-            List<Point> fourSquares = null;
+            List<Point> squareCorners = null;
             List<Point> polygonPoint = null;
             string nameV = _GraphID + "_V";
             string nameH = _GraphID + "_H";
@@ -488,23 +488,23 @@ namespace Sakura.GW.Silverlight.XAML
 
             // With a start angle of 0, points 0 and 2 are opposite each other, and so are points 1
             // and 3, which gives the two arms.
-            fourSquares = Mathematics.getPolygonPoint(4, pointAttr.Size.Value / 2, 0);
+            squareCorners = Mathematics.getPolygonPoint(4, pointAttr.Size.Value / 2, 0);
 
             polygonPoint = new List<Point>();
-            polygonPoint.Add(fourSquares[0]);
-            polygonPoint.Add(fourSquares[2]);
-            xnPolygonV = _Xaml.CreatePolygonShape(null, polygonPoint, 0, pointAttr.Color, 2, -10);
+            polygonPoint.Add(squareCorners[0]);
+            polygonPoint.Add(squareCorners[2]);
+            xnPolygonV = _Xaml.CreatePolygonShape(null, polygonPoint, 0, pointAttr.Color, 2, GRAPHITEM_PRIORITY);
 
-            XmlNode mrt = _Xaml.addRenderTransform(xnPolygonV);
-            _Xaml.addTranslateTransform(mrt, _Center.x, _Center.y, nameV);
+            XmlNode xnRenderTransform = _Xaml.addRenderTransform(xnPolygonV);
+            _Xaml.addTranslateTransform(xnRenderTransform, _Center.x, _Center.y, nameV);
 
             polygonPoint = new List<Point>();
-            polygonPoint.Add(fourSquares[1]);
-            polygonPoint.Add(fourSquares[3]);
-            xnPolygonH = _Xaml.CreatePolygonShape(null, polygonPoint, 0, pointAttr.Color, 2, -10);
+            polygonPoint.Add(squareCorners[1]);
+            polygonPoint.Add(squareCorners[3]);
+            xnPolygonH = _Xaml.CreatePolygonShape(null, polygonPoint, 0, pointAttr.Color, 2, GRAPHITEM_PRIORITY);
 
-            mrt = _Xaml.addRenderTransform(xnPolygonH);
-            _Xaml.addTranslateTransform(mrt, _Center.x, _Center.y, nameH);
+            xnRenderTransform = _Xaml.addRenderTransform(xnPolygonH);
+            _Xaml.addTranslateTransform(xnRenderTransform, _Center.x, _Center.y, nameH);
 
             if (_Xaml.AnimeInterval != 0 && _Xaml.AnimeDataCount != 0)
             {
@@ -532,7 +532,7 @@ namespace Sakura.GW.Silverlight.XAML
             _Xaml.AppendAttribute(xnPath, XAMLPROP.Fill, _Xaml.FmtColor(_connectAttr.Color));
             _Xaml.AppendAttribute(xnPath, XAMLPROP.Stroke, _Xaml.FmtColor(_connectAttr.Color));
             _Xaml.AppendAttribute(xnPath, XAMLPROP.StrokeThickness, _connectAttr.Thickness);
-            _Xaml.AppendAttribute(xnPath, _Xaml.CONATR<XAMLTAG, XAMLPROP>(XAMLTAG.Canvas, XAMLPROP.ZIndex), -9);
+            _Xaml.AppendAttribute(xnPath, _Xaml.CONATR<XAMLTAG, XAMLPROP>(XAMLTAG.Canvas, XAMLPROP.ZIndex), GRAPHSUBITEM_PRIORITY);
 
             XmlNode xnData = _Xaml.XmlDocument.CreateElement(_Xaml.CONATR<XAMLTAG, XAMLTAG>(XAMLTAG.Path, XAMLTAG.Data));
             xnPath.AppendChild(xnData);
