@@ -13,7 +13,7 @@ using Xunit;
 namespace Sakura.GW.Tests
 {
     /// <summary>
-    /// Layer A: the drawing layer, driven through Silverlight_draw the way DrawMng drives it.
+    /// The drawing layer, driven through Silverlight_draw the way DrawMng drives it.
     /// The page is 200 x 100, so a page y of v is written as 100 - v.
     /// </summary>
     public class DrawingTests

@@ -13,13 +13,13 @@ using Xunit;
 namespace Sakura.GW.Tests
 {
     /// <summary>
-    /// Layer D: charts made through the public GraphWeaver API, and GraphWeaverMng driven as
+    /// Charts made through the public GraphWeaver API, and GraphWeaverMng driven as
     /// GraphWeaver drives it. Page 200 x 150, graph area 100 x 100 at (50, 20) from the top left,
     /// so its lower left corner is (50, 30); both axes run 0..10 (1 = 10 page units).
     /// </summary>
     public class GraphWeaverTests
     {
-        static readonly XNamespace X = "http://schemas.microsoft.com/winfx/2006/xaml/presentation";
+        static readonly XNamespace Presentation = "http://schemas.microsoft.com/winfx/2006/xaml/presentation";
 
         static GraphWeaver_AxisPack Axis(AxisSpec spec)
         {
@@ -93,16 +93,16 @@ namespace Sakura.GW.Tests
                 XElement root = Root(gw);
                 Assert.Equal(new[] { "200", "150", "#FFFFFF00" },
                     new[] { (string)root.Attribute("Width"), (string)root.Attribute("Height"), (string)root.Attribute("Background") });
-                XElement title = root.Elements(X + "TextBlock").First();
+                XElement title = root.Elements(Presentation + "TextBlock").First();
                 Assert.Equal("Title", (string)title.Attribute("Text"));
                 Assert.Equal("#FF0000FF", (string)title.Attribute("Foreground"));
                 // the X axis along y = 0 (page y 30, flipped to 120), the Y axis along x = 0
-                string[] lines = root.Elements(X + "Line")
+                string[] lines = root.Elements(Presentation + "Line")
                     .Select(l => string.Join(",", new[] { "X1", "Y1", "X2", "Y2" }.Select(a => (string)l.Attribute(a)))).ToArray();
                 Assert.Contains("50,120,150,120", lines);
                 Assert.Contains("50,120,50,20", lines);
                 // tick labels 0, 5, 10 on both axes, and the axis titles
-                string[] texts = root.Elements(X + "TextBlock").Select(t => (string)t.Attribute("Text")).ToArray();
+                string[] texts = root.Elements(Presentation + "TextBlock").Select(t => (string)t.Attribute("Text")).ToArray();
                 Assert.Equal(2, texts.Count(t => t == "5"));
                 Assert.Contains("AxisX", texts);
                 // three squares, the red pair joined by one line
@@ -131,12 +131,12 @@ namespace Sakura.GW.Tests
                 gw.AddRowData(1, Row(2, 4, 6, 1));
                 Assert.True(gw.CreateGraph(), gw.LastError.ToString());
 
-                List<XElement> rects = Root(gw).Descendants(X + "Rectangle").ToList();
+                List<XElement> rects = Root(gw).Descendants(Presentation + "Rectangle").ToList();
                 Assert.Equal(4, rects.Count);
                 // the blue bar at x = 2 stands on the red one: from 3 to 7, so its top is at
                 // page y 30 + 70 = 100, flipped to 50, and it is 40 high and centred on x = 70
                 XElement blue = rects.First(r => (string)r.Attribute("Fill") == "#FF0000FF");
-                XElement move = blue.Descendants(X + "TranslateTransform").Single();
+                XElement move = blue.Descendants(Presentation + "TranslateTransform").Single();
                 Assert.Equal(new[] { "68", "50", "40", "4" }, new[] { (string)move.Attribute("X"), (string)move.Attribute("Y"),
                     (string)blue.Attribute("Height"), (string)blue.Attribute("Width") });
             }
@@ -157,7 +157,7 @@ namespace Sakura.GW.Tests
                 Assert.True(gw.CreateGraph(), gw.LastError.ToString());
                 Assert.Equal(3, gw.DrawCompleteCount);
 
-                XElement anim = Root(gw).Descendants(X + "PointAnimationUsingKeyFrames").First();
+                XElement anim = Root(gw).Descendants(Presentation + "PointAnimationUsingKeyFrames").First();
                 // begin wait 1 s, then one row every 2 s, then the close wait: 1 + 2 * 2 + 1 + 2
                 string[] frames = anim.Elements().Select(f => (string)f.Attribute("KeyTime") + "=" + (string)f.Attribute("Value")).ToArray();
                 Assert.Equal(new[] { "0:0:0=60,120", "0:0:1=60,120", "0:0:3=60,110", "0:0:5=60,100" }, frames);
@@ -173,7 +173,7 @@ namespace Sakura.GW.Tests
                 }
                 gw.SetAnimationInfo(new GraphWeaver_AnimationSetPack(0.29, false, false, 0, 0, 0));
                 Assert.True(gw.CreateGraph(), gw.LastError.ToString());
-                XElement anim = Root(gw).Descendants(X + "PointAnimationUsingKeyFrames").First();
+                XElement anim = Root(gw).Descendants(Presentation + "PointAnimationUsingKeyFrames").First();
                 Assert.Equal(new[] { "0:0:0", "0:0:0.29", "0:0:0.58" }, anim.Elements().Select(f => (string)f.Attribute("KeyTime")));
             }
         }

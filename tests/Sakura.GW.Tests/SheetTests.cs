@@ -19,7 +19,7 @@ using Quadrant = Sakura.GW.AbstractLayer.Quadrant;
 namespace Sakura.GW.Tests
 {
     /// <summary>
-    /// Layer C: SheetInfo filled through GraphWeaverData and laid out, and DrawMng drawing it.
+    /// SheetInfo filled through GraphWeaverData and laid out, and DrawMng drawing it.
     /// Page 200 x 150; graph area 100 x 80 with its lower left corner at (20, 30).
     /// X runs 0..10 (1 = 10 page units), Y -50..50 (1 = 0.8 page units), so y = 0 lies at 70.
     /// </summary>
@@ -310,7 +310,7 @@ namespace Sakura.GW.Tests
                 Assert.Equal(new[] { "20", "80", "120", "80" }, new[] { "X1", "Y1", "X2", "Y2" }.Select(n => A(xAxis, n)));
                 XElement label = All(x1, "TextBlock").Single(t => A(t, "Text") == "4");
                 Assert.Equal(new[] { "60", "83" }, new[] { "Canvas.Left", "Canvas.Top" }.Select(n => A(label, n)));
-                // The two stars of series 0 (Star6 draws once transFormType maps it), joined.
+                // The two stars of series 0 (transFormType maps Star6 to a drawable shape), joined.
                 Assert.Equal(new[] { "gwPoint_0=40,72", "gwPoint_1=60,64" }, All(x1, "TranslateTransform")
                     .Select(t => A(t, "Name") + "=" + A(t, "X") + "," + A(t, "Y")));
                 XElement join = All(x1, "LineGeometry").Single();
